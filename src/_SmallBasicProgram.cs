@@ -42,7 +42,7 @@ internal sealed class _SmallBasicProgram
     // gives 900 pixels tall. The extra 55 pixels are for the info header.
     _SmallBasicProgram.platform_width = 360m * 5m;
     _SmallBasicProgram.platform_height = 180m * 5m + 55m;
-    _SmallBasicProgram.total_click_count = _SmallBasicProgram.total_click_count;
+    _SmallBasicProgram.total_click_count = 0m;
     _SmallBasicProgram.click_count = 0m;
     _SmallBasicProgram.segment_count = 0m;
     _SmallBasicProgram.line_nmbr = 0m;

@@ -45,6 +45,16 @@ public sealed class ProgramTests : IDisposable
   }
 
   [Fact]
+  public void FinishingAtOnceWritesZeroTotals()
+  {
+    this.Start("empty", "", "true");
+    this.Click(1725, 20);
+    this.Close("Project Completion");
+    Assert.True(this.program.WaitForExit(10000));
+    Assert.Equal(new[] { "0 ; total number of vertices", "0 ; total number of segments", " " }, this.Project("empty"));
+  }
+
+  [Fact]
   public void SegmentOfOnePointAndFinishWithAPointOpenAreRefused()
   {
     this.Start("refused", "", "true");
