@@ -15,7 +15,7 @@ namespace Microsoft.SmallBasic.Library
   public static class GraphicsWindow
   {
     private static PictureBox surface;
-    private static Color brush = Color.Black;
+    private static Brush brush = Brushes.Black;
     private static Primitive mouseX;
     private static Primitive mouseY;
     private static Primitive lastKey;
@@ -26,7 +26,7 @@ namespace Microsoft.SmallBasic.Library
 
     public static Primitive BrushColor
     {
-      set { GraphicsWindow.brush = ColorTranslator.FromHtml(value.ToString()); }
+      set { GraphicsWindow.brush = new SolidBrush(ColorTranslator.FromHtml(value.ToString())); }
     }
 
     public static Primitive BackgroundColor
@@ -121,7 +121,7 @@ namespace Microsoft.SmallBasic.Library
 
     public static void FillRectangle(Primitive x, Primitive y, Primitive width, Primitive height)
     {
-      GraphicsWindow.Draw(graphics => graphics.FillRectangle(new SolidBrush(GraphicsWindow.brush), (float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber()));
+      GraphicsWindow.Draw(graphics => graphics.FillRectangle(GraphicsWindow.brush, (float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber()));
     }
 
     /// <summary>
@@ -134,12 +134,12 @@ namespace Microsoft.SmallBasic.Library
 
     public static void FillEllipse(Primitive x, Primitive y, Primitive width, Primitive height)
     {
-      GraphicsWindow.Draw(graphics => graphics.FillEllipse(new SolidBrush(GraphicsWindow.brush), (float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber()));
+      GraphicsWindow.Draw(graphics => graphics.FillEllipse(GraphicsWindow.brush, (float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber()));
     }
 
     public static void DrawText(Primitive x, Primitive y, Primitive text)
     {
-      GraphicsWindow.Draw(graphics => graphics.DrawString(text.ToString(), GraphicsWindow.Window.Font, new SolidBrush(GraphicsWindow.brush), (float)x.AsNumber(), (float)y.AsNumber()));
+      GraphicsWindow.Draw(graphics => graphics.DrawString(text.ToString(), GraphicsWindow.Window.Font, GraphicsWindow.brush, (float)x.AsNumber(), (float)y.AsNumber()));
     }
 
     /// <summary>
@@ -161,6 +161,7 @@ namespace Microsoft.SmallBasic.Library
     public static void ShowMessage(Primitive text, Primitive title)
     {
       MessageBox.Show(text.ToString(), title.ToString());
+      // Gives the keyboard back to the window, which with no window manager has lost it to the box.
       GraphicsWindow.Window.Focus();
     }
 
