@@ -121,7 +121,7 @@ namespace Microsoft.SmallBasic.Library
 
     public static void FillRectangle(Primitive x, Primitive y, Primitive width, Primitive height)
     {
-      GraphicsWindow.Draw(graphics => graphics.FillRectangle(GraphicsWindow.brush, (float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber()));
+      GraphicsWindow.Draw(graphics => graphics.FillRectangle(GraphicsWindow.brush, GraphicsWindow.Area(x, y, width, height)));
     }
 
     /// <summary>
@@ -129,12 +129,13 @@ namespace Microsoft.SmallBasic.Library
     /// </summary>
     public static void DrawRectangle(Primitive x, Primitive y, Primitive width, Primitive height)
     {
-      GraphicsWindow.Draw(graphics => graphics.DrawRectangle(Pens.Black, (float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber()));
+      RectangleF area = GraphicsWindow.Area(x, y, width, height);
+      GraphicsWindow.Draw(graphics => graphics.DrawRectangle(Pens.Black, area.X, area.Y, area.Width, area.Height));
     }
 
     public static void FillEllipse(Primitive x, Primitive y, Primitive width, Primitive height)
     {
-      GraphicsWindow.Draw(graphics => graphics.FillEllipse(GraphicsWindow.brush, (float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber()));
+      GraphicsWindow.Draw(graphics => graphics.FillEllipse(GraphicsWindow.brush, GraphicsWindow.Area(x, y, width, height)));
     }
 
     public static void DrawText(Primitive x, Primitive y, Primitive text)
@@ -151,7 +152,7 @@ namespace Microsoft.SmallBasic.Library
       Image image = ImageList.Get(imageName);
       if (image != null)
       {
-        GraphicsWindow.Draw(graphics => graphics.DrawImage(image, (float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber()));
+        GraphicsWindow.Draw(graphics => graphics.DrawImage(image, GraphicsWindow.Area(x, y, width, height)));
       }
     }
 
@@ -183,6 +184,11 @@ namespace Microsoft.SmallBasic.Library
         draw(graphics);
       }
       GraphicsWindow.Surface.Invalidate();
+    }
+
+    private static RectangleF Area(Primitive x, Primitive y, Primitive width, Primitive height)
+    {
+      return new RectangleF((float)x.AsNumber(), (float)y.AsNumber(), (float)width.AsNumber(), (float)height.AsNumber());
     }
 
     private static void OnMouse(MouseEventArgs e, SmallBasicCallback handler)
