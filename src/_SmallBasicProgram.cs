@@ -98,7 +98,7 @@ internal sealed class _SmallBasicProgram
     Microsoft.SmallBasic.Library.GraphicsWindow.DrawResizedImage(_SmallBasicProgram.background, 5m, 60m, _SmallBasicProgram.platform_width, _SmallBasicProgram.platform_height - 55m);
     // When line 16 of config.cfg is "true", a graticule is drawn as overlapping rectangles. Their
     // edges fall every 150 pixels, which is 30 degrees at 5 pixels per degree.
-    if (((Microsoft.SmallBasic.Library.Primitive)(Microsoft.SmallBasic.Library.File.ReadLine("config.cfg", 16m) == "true")))
+    if (Microsoft.SmallBasic.Library.File.ReadLine("config.cfg", 16m) == "true")
     {
       Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "#000000";
       Microsoft.SmallBasic.Library.GraphicsWindow.DrawRectangle(5m, 60m, _SmallBasicProgram.platform_width, _SmallBasicProgram.platform_height - 55m);
@@ -140,7 +140,7 @@ internal sealed class _SmallBasicProgram
     _SmallBasicProgram.finishkey = "F2";
     // Line 19 of config.cfg turns on the F1 and F2 shortcuts. printotherinfo reads the same flag
     // to decide whether to show the key help.
-    if (((Microsoft.SmallBasic.Library.Primitive)(Microsoft.SmallBasic.Library.File.ReadLine("config.cfg", 19m) == "true")))
+    if (Microsoft.SmallBasic.Library.File.ReadLine("config.cfg", 19m) == "true")
     {
       Microsoft.SmallBasic.Library.GraphicsWindow.KeyDown += _SmallBasicProgram.onkeydown;
     }
@@ -156,11 +156,11 @@ internal sealed class _SmallBasicProgram
   internal static void onbuttonclick()
   {
     _SmallBasicProgram.lastbutton = Microsoft.SmallBasic.Library.Controls.LastClickedButton;
-    if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.lastbutton == _SmallBasicProgram.segmentbutton)))
+    if (_SmallBasicProgram.lastbutton == _SmallBasicProgram.segmentbutton)
     {
       // A segment needs at least two points to form a line. With fewer, nothing is written and the
       // counters stay as they are.
-      if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.click_count >= 2m)))
+      if (_SmallBasicProgram.click_count >= 2m)
       {
         Microsoft.SmallBasic.Library.File.AppendContents(_SmallBasicProgram.project_file, " ");
         // The segment count is added because each earlier count line has pushed later lines down
@@ -180,11 +180,11 @@ internal sealed class _SmallBasicProgram
         _SmallBasicProgram.printotherinfo();
       }
     }
-    if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.lastbutton == _SmallBasicProgram.finishbutton)))
+    if (_SmallBasicProgram.lastbutton == _SmallBasicProgram.finishbutton)
     {
       // Finishing is refused while a segment has open points, so every written point belongs to a
       // counted segment.
-      if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.click_count <= 0m)))
+      if (_SmallBasicProgram.click_count <= 0m)
       {
         // finish
         Microsoft.SmallBasic.Library.File.WriteLine(_SmallBasicProgram.project_file, 1m, _SmallBasicProgram.total_click_count + " ; total number of vertices");
@@ -209,9 +209,9 @@ internal sealed class _SmallBasicProgram
   internal static void onkeydown()
   {
     _SmallBasicProgram.lastkey = Microsoft.SmallBasic.Library.GraphicsWindow.LastKey;
-    if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.lastkey == _SmallBasicProgram.segmentkey)))
+    if (_SmallBasicProgram.lastkey == _SmallBasicProgram.segmentkey)
     {
-      if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.click_count >= 2m)))
+      if (_SmallBasicProgram.click_count >= 2m)
       {
         Microsoft.SmallBasic.Library.File.AppendContents(_SmallBasicProgram.project_file, " ");
         Microsoft.SmallBasic.Library.File.WriteLine(_SmallBasicProgram.project_file, _SmallBasicProgram.line_nmbr + _SmallBasicProgram.segment_count, _SmallBasicProgram.click_count);
@@ -226,9 +226,9 @@ internal sealed class _SmallBasicProgram
         _SmallBasicProgram.printotherinfo();
       }
     }
-    if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.lastkey == _SmallBasicProgram.finishkey)))
+    if (_SmallBasicProgram.lastkey == _SmallBasicProgram.finishkey)
     {
-      if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.click_count <= 0m)))
+      if (_SmallBasicProgram.click_count <= 0m)
       {
         // finish
         Microsoft.SmallBasic.Library.File.WriteLine(_SmallBasicProgram.project_file, 1m, _SmallBasicProgram.total_click_count + " ; total number of vertices");
@@ -268,24 +268,24 @@ internal sealed class _SmallBasicProgram
     // 55-pixel header. For example, y = 500 gives (500 - 55) / 5 * -1 + 90 + 5 - 4 = 2.
     _SmallBasicProgram.absolute_y = (_SmallBasicProgram.y - 55m) / 5m * -1m + 90m + 5m - 4m;
     // bounds
-    if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.absolute_x >= 180m)))
+    if (_SmallBasicProgram.absolute_x >= 180m)
     {
       _SmallBasicProgram.absolute_x = 180m;
     }
-    else if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.absolute_x <= -180m)))
+    else if (_SmallBasicProgram.absolute_x <= -180m)
     {
       _SmallBasicProgram.absolute_x = -180m;
     }
-    if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.absolute_y >= 90m)))
+    if (_SmallBasicProgram.absolute_y >= 90m)
     {
       _SmallBasicProgram.absolute_y = 90m;
     }
-    else if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.absolute_y <= -90m)))
+    else if (_SmallBasicProgram.absolute_y <= -90m)
     {
       _SmallBasicProgram.absolute_y = -90m;
     }
     _SmallBasicProgram.proceed = 1m;
-    if (((Microsoft.SmallBasic.Library.Primitive)(_SmallBasicProgram.proceed == _SmallBasicProgram.proceed)))
+    if (_SmallBasicProgram.proceed == _SmallBasicProgram.proceed)
     {
       // The point is written as "longitude latitude", after clamping.
       Microsoft.SmallBasic.Library.File.AppendContents(_SmallBasicProgram.project_file, Microsoft.SmallBasic.Library.Text.Append(_SmallBasicProgram.absolute_x + " ", _SmallBasicProgram.absolute_y));
@@ -322,7 +322,7 @@ internal sealed class _SmallBasicProgram
     // This uses the same pixel-to-degree formulas as onmousedown, but without clamping, so the
     // values shown can go past ±180 or ±90 over the margins.
     Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(10m, 7m, "Click to add interval at point. Mouse is at " + (Microsoft.SmallBasic.Library.GraphicsWindow.MouseX / 5m - 180m - 5m + 4m + " Longitude, " + ((Microsoft.SmallBasic.Library.GraphicsWindow.MouseY - 55m) / 5m * -1m + 90m + 5m - 4m) + " Latitude"));
-    if (((Microsoft.SmallBasic.Library.Primitive)(Microsoft.SmallBasic.Library.File.ReadLine("config.cfg", 19m) == "true")))
+    if (Microsoft.SmallBasic.Library.File.ReadLine("config.cfg", 19m) == "true")
     {
       Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "Red";
       Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(_SmallBasicProgram.platform_width - 331m, 7m, "Shortcut Keys:");
