@@ -35,7 +35,7 @@ internal sealed class _SmallBasicProgram
   /// STAThread attribute, in case any of the libraries require it.</para>
   /// </summary>
   [STAThread]
-  internal static void _Main()
+  internal static void Main()
   {
     Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
     // The map area is 5 pixels per degree: 360 degrees gives 1800 pixels wide and 180 degrees
