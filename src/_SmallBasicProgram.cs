@@ -57,8 +57,8 @@ internal sealed class _SmallBasicProgram
     Microsoft.SmallBasic.Library.TextWindow.WriteLine("Select a project name.");
     Microsoft.SmallBasic.Library.TextWindow.WriteLine("");
     Microsoft.SmallBasic.Library.TextWindow.WriteLine("You should name your project uniquely, however, when you go to put your");
-    Microsoft.SmallBasic.Library.TextWindow.WriteLine("project in the \'Data\' folder, you will need to rename it to either");
-    Microsoft.SmallBasic.Library.TextWindow.WriteLine("\'contour.vec\' or \'coast.vec\' depending on its purpose.");
+    Microsoft.SmallBasic.Library.TextWindow.WriteLine("project in the 'Data' folder, you will need to rename it to either");
+    Microsoft.SmallBasic.Library.TextWindow.WriteLine("'contour.vec' or 'coast.vec' depending on its purpose.");
     Microsoft.SmallBasic.Library.TextWindow.WriteLine("");
     Microsoft.SmallBasic.Library.TextWindow.WriteLine("Remember:");
     Microsoft.SmallBasic.Library.TextWindow.WriteLine("contours show elevation. Line color will be orange.");
@@ -189,7 +189,7 @@ internal sealed class _SmallBasicProgram
         // finish
         Microsoft.SmallBasic.Library.File.WriteLine(_SmallBasicProgram.project_file, 1m, _SmallBasicProgram.total_click_count + " ; total number of vertices");
         Microsoft.SmallBasic.Library.File.WriteLine(_SmallBasicProgram.project_file, 2m, _SmallBasicProgram.segment_count + " ; total number of segments");
-        Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage("You have just finalized the project. the file is located in the \'projects\' folder", "Project Completion");
+        Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage("You have just finalized the project. the file is located in the 'projects' folder", "Project Completion");
         _SmallBasicProgram.printotherinfo();
         Microsoft.SmallBasic.Library.Program.End();
       }
@@ -233,7 +233,7 @@ internal sealed class _SmallBasicProgram
         // finish
         Microsoft.SmallBasic.Library.File.WriteLine(_SmallBasicProgram.project_file, 1m, _SmallBasicProgram.total_click_count + " ; total number of vertices");
         Microsoft.SmallBasic.Library.File.WriteLine(_SmallBasicProgram.project_file, 2m, _SmallBasicProgram.segment_count + " ; total number of segments");
-        Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage("You have just finalized the project. the file is located in the \'projects\' folder", "Project Completion");
+        Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage("You have just finalized the project. the file is located in the 'projects' folder", "Project Completion");
         _SmallBasicProgram.printotherinfo();
         Microsoft.SmallBasic.Library.Program.End();
       }
