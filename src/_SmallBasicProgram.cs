@@ -285,7 +285,7 @@ internal sealed class _SmallBasicProgram
       _SmallBasicProgram.absolute_y = -90m;
     }
     _SmallBasicProgram.proceed = 1m;
-    if (_SmallBasicProgram.proceed == _SmallBasicProgram.proceed)
+    if (_SmallBasicProgram.proceed == 1m)
     {
       // The point is written as "longitude latitude", after clamping.
       Microsoft.SmallBasic.Library.File.AppendContents(_SmallBasicProgram.project_file, Microsoft.SmallBasic.Library.Text.Append(_SmallBasicProgram.absolute_x + " ", _SmallBasicProgram.absolute_y));
